@@ -83,8 +83,8 @@ public static class Program
                     Console.WriteLine(words[0] + " takes OBJECT OTHER");
                     return;
                 }
-                var contacts = new Dictionary<string, Action<GameObject, GameObject>> { ["enter"] = Host.Enter, ["exit"] = Host.Exit, ["hit"] = Host.Hit };
-                act = () => Contact(words.Skip(1).ToArray(), contacts[words[0]]);
+                Action<GameObject, GameObject> contact = words[0] == "enter" ? Host.Enter : words[0] == "exit" ? Host.Exit : Host.Hit;
+                act = () => Contact(words.Skip(1).ToArray(), contact);
                 break;
             case "wait":
                 if (words.Length != 2 || !TryNumber(words[1], out var seconds))

@@ -147,6 +147,10 @@ public class GameTests
         Play("press Level Menu", "wait 0.02");
         Assert.False(Active("levelLock2"));
         Assert.Equal((manager.totalTime * 5).ToString(), TextOf("skor1"));
+
+        Play("press Level 1", "wait 30");
+        Assert.True(Active("gameovermenu"));
+        Assert.Equal(manager.totalTime * 5, PlayerPrefs.GetFloat("level1score"));
     }
 
     [Fact]

@@ -44,6 +44,7 @@ public class arabamanager : MonoBehaviour {
 			levelManager.sureBasladimi = false;
 			levelMenu.SetActive (false);
 			levelManager.oyunBittimi = true;
+			PlayerPrefs.SetFloat(Application.loadedLevelName + "score", levelManager.totalScore);
             if(Application.loadedLevelName == "level1") {
                 PlayerPrefs.SetInt("level2acikmi",1);
             }

@@ -66,6 +66,9 @@ public class levelmanager : MonoBehaviour
         else {
             totalScore = totalTime * score;
         }
+        if (!oyunBittimi) {
+            return;
+        }
         
         if(Application.loadedLevelName == "level1") {
             PlayerPrefs.SetFloat("level1score", totalScore);
